@@ -162,6 +162,163 @@ namespace CYVOTRA4COMLib {
 
 
 
+    [Guid("693AFC4B-C105-4CAF-9EA9-47BC8BAF2D73")]
+    [ComImport()]
+    [TypeLibType(((short)(4288)))]
+    public interface SmsTarget {
+    }
+
+
+
+
+    [Guid("E4E631C0-E316-4B9F-A5A8-7F871386A5FF")]
+    [ComImport()]
+    [TypeLibType(((short)(4288)))]
+    public interface User {
+    }
+
+
+
+
+    [Guid("3A7C0713-111A-48C4-86F2-F7C5C9D15AA7")]
+    [ComImport()]
+    [TypeLibType(((short)(4288)))]
+    public interface Participant {
+    }
+
+
+
+
+    [Guid("120B425E-6313-4924-B5A9-3E9F2E444A00")]
+    [ComImport()]
+    public interface Voicemail : IVoicemail {
+    }
+
+
+
+
+    [Guid("11FB7AF5-816D-40D0-A668-D038BF7049D2")]
+    [ComImport()]
+    [TypeLibType(((short)(4288)))]
+    public interface IParticipantCollection : IEnumerable {
+
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void Add([In()] [MarshalAs(UnmanagedType.Interface)] Participant pParticipant) ;
+
+        [DispId(3)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void Remove([In()] int Index) ;
+
+        [DispId(4)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void RemoveAll() ;
+
+        [DispId(-4)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, Cust" +
+            "omMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        IEnumerator GetEnumerator() ;
+    }
+
+
+
+
+    [Guid("11FB7AF5-816D-40D0-A668-D038BF7049D2")]
+    [CoClass(typeof(ParticipantCollectionClass))]
+    [ComImport()]
+    public interface ParticipantCollection : IParticipantCollection {
+    }
+
+
+
+
+    [Guid("BA27119F-073F-46B0-8A09-FFACC7C728A8")]
+    [ComImport()]
+    [TypeLibType(((short)(4288)))]
+    public interface IPluginEvent {
+
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void Delete() ;
+    }
+
+
+
+
+    [Guid("BA27119F-073F-46B0-8A09-FFACC7C728A8")]
+    [CoClass(typeof(PluginEventClass))]
+    [ComImport()]
+    public interface PluginEvent : IPluginEvent {
+    }
+
+
+
+
+    [Guid("DAA218BF-5AFC-4786-9D21-B61C516568C7")]
+    [ComImport()]
+    [TypeLibType(((short)(4288)))]
+    public interface IPluginMenuItem {
+
+        [DispId(5)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void Delete() ;
+    }
+
+
+
+
+    [Guid("DAA218BF-5AFC-4786-9D21-B61C516568C7")]
+    [CoClass(typeof(PluginMenuItemClass))]
+    [ComImport()]
+    public interface PluginMenuItem : IPluginMenuItem {
+    }
+
+
+
+
+    [Guid("E4786021-52C1-4946-8FD2-B4CD281F7968")]
+    [ComImport()]
+    [TypeLibType(((short)(4288)))]
+    public interface ISettings {
+
+        [DispId(6)]
+        [SpecialName]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        bool get_RingToneStatus([In()] [MarshalAs(UnmanagedType.BStr)] string Id="1" ) ;
+
+        [DispId(7)]
+        [SpecialName]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void set_RingTone([In()] [Optional()] [MarshalAs(UnmanagedType.BStr)] [DefaultParameterValue("1")] string Id, [In()] [MarshalAs(UnmanagedType.BStr)] string p1) ;
+
+        [DispId(6)]
+        [SpecialName]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void set_RingToneStatus([In()] [Optional()] [MarshalAs(UnmanagedType.BStr)] [DefaultParameterValue("1")] string Id, [In()] bool pVal) ;
+
+        [DispId(13)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void SaveAvatarToFile([In()] [MarshalAs(UnmanagedType.BStr)] string Filename, [In()] [MarshalAs(UnmanagedType.BStr)] string AvatarId="1" ) ;
+
+        [DispId(14)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void LoadAvatarFromFile([In()] [MarshalAs(UnmanagedType.BStr)] string Filename, [In()] [MarshalAs(UnmanagedType.BStr)] string AvatarId="1" ) ;
+
+        [DispId(15)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void ResetIdleTimer() ;
+    }
+
+
+
+
+    [Guid("E4786021-52C1-4946-8FD2-B4CD281F7968")]
+    [CoClass(typeof(SettingsClass))]
+    [ComImport()]
+    public interface Settings : ISettings {
+    }
+
 
 
 
