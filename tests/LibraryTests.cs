@@ -14,7 +14,7 @@ public class LibraryTests {
     static T FromClient<T>() => (T)Activator.CreateInstance(Type.GetTypeFromCLSID(typeof(T).GUID));
 
     // Adds two items, removes the first (positions count from 1), then all.
-    static void CheckList<T>(Action<T> add, Action<int> remove, Action removeAll, Func<IEnumerator> items) {
+    static void CheckList<T>(Action<T> add, Action<int> remove, Action removeAll, Func<IEnumerator> items) where T : class {
         T first = FromClient<T>(), second = FromClient<T>();
         add(first);
         add(second);
