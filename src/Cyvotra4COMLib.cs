@@ -2,6 +2,8 @@ namespace CYVOTRA4COMLib {
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
     using System.Collections;
+    #pragma warning disable CS0108
+    #pragma warning disable CS1591
 
 
 
@@ -154,10 +156,6 @@ namespace CYVOTRA4COMLib {
             "omMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         IEnumerator GetEnumerator() ;
     }
-
-
-    #pragma warning disable CS0108
-    #pragma warning disable CS1591
 
 
 
