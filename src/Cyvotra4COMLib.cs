@@ -14,7 +14,7 @@ namespace CYVOTRA4COMLib {
     /// </summary>
     [Guid("A2365EF3-4805-4DD3-A9D4-1A8AE3E17D84")]
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(4288)]
     public interface ISmsTargetCollection : IEnumerable {
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace CYVOTRA4COMLib {
 
     [Guid("EC163200-44EB-483B-907F-A8C1CF56B8EE")]
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(4288)]
     public interface IUserCollection : IEnumerable {
 
         [DispId(2)]
@@ -86,7 +86,7 @@ namespace CYVOTRA4COMLib {
     /// </summary>
     [Guid("120B425E-6313-4924-B5A9-3E9F2E444A00")]
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(4288)]
     public interface IVoicemail {
 
         [DispId(10)]
@@ -135,7 +135,7 @@ namespace CYVOTRA4COMLib {
 
     [Guid("21494848-BBD5-4192-BE32-57D1A19D8E94")]
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(4288)]
     public interface IVoicemailCollection : IEnumerable {
 
         [DispId(2)]
@@ -162,7 +162,7 @@ namespace CYVOTRA4COMLib {
 
     [Guid("693AFC4B-C105-4CAF-9EA9-47BC8BAF2D73")]
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(4288)]
     public interface SmsTarget {
     }
 
@@ -171,7 +171,7 @@ namespace CYVOTRA4COMLib {
 
     [Guid("E4E631C0-E316-4B9F-A5A8-7F871386A5FF")]
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(4288)]
     public interface User {
     }
 
@@ -180,7 +180,7 @@ namespace CYVOTRA4COMLib {
 
     [Guid("3A7C0713-111A-48C4-86F2-F7C5C9D15AA7")]
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(4288)]
     public interface Participant {
     }
 
@@ -197,7 +197,7 @@ namespace CYVOTRA4COMLib {
 
     [Guid("11FB7AF5-816D-40D0-A668-D038BF7049D2")]
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(4288)]
     public interface IParticipantCollection : IEnumerable {
 
         [DispId(2)]
@@ -233,7 +233,7 @@ namespace CYVOTRA4COMLib {
 
     [Guid("BA27119F-073F-46B0-8A09-FFACC7C728A8")]
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(4288)]
     public interface IPluginEvent {
 
         [DispId(2)]
@@ -255,7 +255,7 @@ namespace CYVOTRA4COMLib {
 
     [Guid("DAA218BF-5AFC-4786-9D21-B61C516568C7")]
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(4288)]
     public interface IPluginMenuItem {
 
         [DispId(5)]
@@ -277,7 +277,7 @@ namespace CYVOTRA4COMLib {
 
     [Guid("E4786021-52C1-4946-8FD2-B4CD281F7968")]
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(4288)]
     public interface ISettings {
 
         [DispId(6)]
@@ -328,7 +328,7 @@ namespace CYVOTRA4COMLib {
     [Guid("E1BC9147-C3E3-4E8A-8304-5E6B5C1C0774")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(2)]
     public class ParticipantCollectionClass : IParticipantCollection, ParticipantCollection, IEnumerable {
 
         [DispId(2)]
@@ -360,7 +360,7 @@ namespace CYVOTRA4COMLib {
     [Guid("9D073235-D787-497D-8D1F-929559F1C621")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(2)]
     public class PluginEventClass : IPluginEvent, PluginEvent {
 
         /// <summary>
@@ -378,7 +378,7 @@ namespace CYVOTRA4COMLib {
     [Guid("3F06DCD2-3A04-463D-A08B-1FFED02C4D4C")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(2)]
     public class PluginMenuItemClass : IPluginMenuItem, PluginMenuItem {
 
         [DispId(5)]
@@ -391,7 +391,7 @@ namespace CYVOTRA4COMLib {
 
     [Guid("B0FE88F0-C92F-46D6-878F-31599BEA944C")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(2)]
     [ComImport()]
     public class SettingsClass : ISettings, Settings {
 
